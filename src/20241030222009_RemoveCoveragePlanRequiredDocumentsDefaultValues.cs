@@ -1,0 +1,17 @@
+using Melteria.Management.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+using Volo.Abp.EntityFrameworkCore;
+
+#nullable disable
+
+namespace Melteria.Management.Migrations
+{
+    [DbContext(typeof(ManagementDbContext))]
+    [Migration("20241030222009_RemoveCoveragePlanRequiredDocumentsDefaultValues")]
+    public partial class
+        RemoveCoveragePlanRequiredDocumentsDefaultValues : Migration
+    {
+    }
+}

@@ -1,0 +1,17 @@
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+using Melteria.Management.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore;
+using Melteria.UserManagement.EntityFrameworkCore;
+using Melteria.Management.EntityFrameworkCore;
+
+
+#nullable disable
+
+namespace Melteria.Management.Migrations;
+
+[DbContext(typeof(ManagementDbContext))]
+[Migration("20241103005751_AddAddressValueObjectToReferringPhysician")]
+public partial class AddAddressValueObjectToReferringPhysician : Migration
+{
+}

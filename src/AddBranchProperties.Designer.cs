@@ -1,0 +1,16 @@
+using Melteria.Management.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+using Volo.Abp.EntityFrameworkCore;
+
+#nullable disable
+
+namespace Melteria.Management.Migrations
+{
+    [DbContext(typeof(ManagementDbContext))]
+    [Migration("20240818221053_AddBranchProperties")]
+    public partial class AddBranchProperties
+    {
+    }
+}

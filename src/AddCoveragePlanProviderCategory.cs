@@ -1,0 +1,15 @@
+using Melteria.Management.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+
+#nullable disable
+
+namespace Melteria.Management.Migrations
+{
+    /// <inheritdoc />
+    [DbContext(typeof(ManagementDbContext))]
+    [Migration("20240803132156_AddCoveragePlanProviderCategory")]
+    public partial class AddCoveragePlanProviderCategory : Migration
+    {
+    }
+}

@@ -1,0 +1,13 @@
+#nullable disable
+
+using Microsoft.EntityFrameworkCore.Migrations;
+
+#nullable disable
+
+namespace Melteria.Management.Migrations
+{
+    /// <inheritdoc />
+    public partial class AddModalityGroupEntity : Migration
+    {
+    }
+}

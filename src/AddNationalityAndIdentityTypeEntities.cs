@@ -1,0 +1,9 @@
+#nullable disable
+using Microsoft.EntityFrameworkCore.Migrations;
+
+namespace Melteria.Management.Migrations;
+
+/// <inheritdoc />
+public partial class AddNationalityAndIdentityTypeEntities : Migration
+{
+}

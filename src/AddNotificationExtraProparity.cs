@@ -1,0 +1,11 @@
+using Microsoft.EntityFrameworkCore.Migrations;
+
+#nullable disable
+
+namespace Melteria.Management.Migrations
+{
+    /// <inheritdoc />
+    public partial class AddNotificationExtraProparity : Migration
+    {
+    }
+}

@@ -1,0 +1,16 @@
+using Melteria.Management.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+using Microsoft.EntityFrameworkCore.Migrations.Operations;
+
+#nullable disable
+
+namespace Melteria.Management.Migrations
+{
+    /// <inheritdoc />
+    [DbContext(typeof(ManagementDbContext))]
+    [Migration("20241026193006_AddReferringPhysicianPropperties")]
+    public partial class AddReferringPhysicianPropperties : Migration
+    {
+    }
+}

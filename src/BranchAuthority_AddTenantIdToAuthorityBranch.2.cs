@@ -1,0 +1,16 @@
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Melteria.Management.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Migrations;
+using Microsoft.EntityFrameworkCore.Storage.ValueConversion;
+
+#nullable disable
+
+namespace Melteria.Management.Migrations
+{
+    [DbContext(typeof(ManagementDbContext))]
+    [Migration("20241124215210_BranchAuthority_AddTenantIdToAuthorityBranch")]
+    public partial class BranchAuthority_AddTenantIdToAuthorityBranch : Migration
+    {
+    }
+}

@@ -1,0 +1,17 @@
+using Melteria.Management.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+
+#nullable disable
+
+#pragma warning disable CA1814 // Prefer jagged arrays over multidimensional
+
+namespace Melteria.Management.Migrations
+{
+    /// <inheritdoc />
+    [DbContext(typeof(ManagementDbContext))]
+    [Migration("20241225004958_MainPriceList_Add_ServiceReferencePrice")]
+    public partial class MainPriceList_Add_ServiceReferencePrice : Migration
+    {
+    }
+}

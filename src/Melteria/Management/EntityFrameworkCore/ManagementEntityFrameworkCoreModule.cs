@@ -1,0 +1,181 @@
+using System;
+using Microsoft.Extensions.Configuration;
+using Microsoft.Extensions.DependencyInjection;
+using Volo.Abp.AuditLogging.EntityFrameworkCore;
+using Volo.Abp.BackgroundJobs.EntityFrameworkCore;
+using Volo.Abp.Data;
+using Volo.Abp.EntityFrameworkCore;
+using Volo.Abp.EntityFrameworkCore.PostgreSql;
+using Volo.Abp.FeatureManagement.EntityFrameworkCore;
+using Volo.Abp.Identity.EntityFrameworkCore;
+using Volo.Abp.Modularity;
+using Volo.Abp.OpenIddict.EntityFrameworkCore;
+using Volo.Abp.PermissionManagement.EntityFrameworkCore;
+using Volo.Abp.SettingManagement.EntityFrameworkCore;
+using Volo.Abp.TenantManagement.EntityFrameworkCore;
+using Dignite.Abp.NotificationCenter.EntityFrameworkCore;
+using AbpExt.BranchAuthorityManagement.EntityFrameworkCore;
+using AbpExt.WhatsApp.EntityFrameworkCore;
+using AbpExt.FileManagement.EntityFrameworkCore;
+using EasyAbp.Abp.DynamicPermission.EntityFrameworkCore;
+using Melteria.UserManagement.EntityFrameworkCore;
+using Melteria.Masterdata.EntityFrameworkCore;
+using AbpExt.TenantIdentityClientConfig.EntityFrameworkCore;
+using Winton.Extensions.Configuration.Consul;
+using Consul;
+using Microsoft.Extensions.Configuration.Memory;
+using Melteria.UserManagement.Accounts.MultiTenancy;
+using System.Linq;
+
+namespace Melteria.Management.EntityFrameworkCore;
+
+[DependsOn(
+    typeof(ManagementDomainModule),
+    typeof(AbpEntityFrameworkCorePostgreSqlModule),
+    typeof(ManagementSharedEntityFrameworkCoreModule),
+    typeof(AbpIdentityEntityFrameworkCoreModule),
+    typeof(AbpOpenIdDictEntityFrameworkCoreModule),
+    typeof(AbpPermissionManagementEntityFrameworkCoreModule),
+    typeof(AbpSettingManagementEntityFrameworkCoreModule),
+    typeof(AbpEntityFrameworkCorePostgreSqlModule),
+    typeof(AbpBackgroundJobsEntityFrameworkCoreModule),
+    typeof(AbpAuditLoggingEntityFrameworkCoreModule),
+    typeof(AbpFeatureManagementEntityFrameworkCoreModule),
+    typeof(AbpTenantManagementEntityFrameworkCoreModule),
+    typeof(UserManagmentEntityFrameworkCoreModule),
+    typeof(NotificationCenterEntityFrameworkCoreModule),
+    typeof(BranchAuthorityManagementEntityFrameworkCoreModule),
+    typeof(WhatsAppManagementEntityFrameworkCoreModule),
+    typeof(FileManagementEntityFrameworkCoreModule),
+    typeof(DynamicPermissionEntityFrameworkCoreModule),
+    typeof(MasterdataEntityFrameworkCoreModule),
+    typeof(TenantIdentityClientConfiguratonEntityFrameworkCoreModule)
+)]
+public class ManagementEntityFrameworkCoreModule : AbpModule
+{
+    public override void PreConfigureServices(ServiceConfigurationContext context)
+    {
+#if DEBUG
+		var serviceProvider = context.Services.BuildServiceProvider();
+		var IConfiguration = serviceProvider.GetRequiredService<IConfiguration>();
+		var administrationServiceSection = IConfiguration.GetSection("Services")
+																						.GetSection("ManagementService");
+
+		if ("true".Equals(administrationServiceSection.GetSection("UseConsul").Value,
+											StringComparison.CurrentCultureIgnoreCase))
+		{
+
+			var client = new ConsulClient(consulConfig =>
+			{
+				consulConfig.Address = new Uri(administrationServiceSection.GetSection("ConsulUri").Value);
+			}, null);
+
+
+			IConfigurationRoot congfigRoot = null;
+
+			context.Services.AddSingleton<IConfigurationRoot>(provider =>
+			{
+				if (congfigRoot != null)
+				{
+					return congfigRoot;
+				}
+				var configurationBuilder = new ConfigurationBuilder();
+				configurationBuilder.AddInMemoryCollection(provider.GetRequiredService<IConfiguration>()
+							.AsEnumerable());
+				configurationBuilder
+							.AddConsul(
+											"Melteria.Management/appsettings.json",
+											client, options =>
+											{
+
+												options.Optional = true;
+												options.ReloadOnChange = true;
+											});
+				configurationBuilder.
+							AddConsul(
+											"Melteria.Management/appsettings.Development.json",
+											client, options =>
+											{
+
+												options.Optional = true;
+												options.ReloadOnChange = true;
+											});
+				configurationBuilder.AddConsul(
+											"Melteria.PublicWebSite/appsettings.json",
+											client, options =>
+											{
+
+												options.Optional = true;
+												options.ReloadOnChange = true;
+											});
+				configurationBuilder.
+							AddConsul(
+											"Melteria.PublicWebSite/appsettings.Development.json",
+											client, options =>
+											{
+
+												options.Optional = true;
+												options.ReloadOnChange = true;
+											});
+				configurationBuilder.AddConsul(
+											"Melteria.AuthServer/appsettings.json",
+											client, options =>
+											{
+
+												options.Optional = true;
+												options.ReloadOnChange = true;
+											});
+				configurationBuilder.
+							AddConsul(
+											"Melteria.AuthServer/appsettings.Development.json",
+											client, options =>
+											{
+
+												options.Optional = true;
+												options.ReloadOnChange = true;
+											});
+				configurationBuilder.AddConsul(
+											"Melteria.Service.Masterdata/appsettings.json",
+											client, options =>
+											{
+
+												options.Optional = true;
+												options.ReloadOnChange = true;
+											});
+				configurationBuilder.
+							AddConsul(
+											"Melteria.Service.Masterdata/appsettings.Development.json",
+											client, options =>
+											{
+
+												options.Optional = true;
+												options.ReloadOnChange = true;
+											});
+				configurationBuilder.AddConsul(
+											"Melteria.Manager.Web/appsettings.json",
+											client, options =>
+											{
+
+												options.Optional = true;
+												options.ReloadOnChange = true;
+											});
+				configurationBuilder.
+							AddConsul(
+											"Melteria.Manager.Web/appsettings.Production.json",
+											client, options =>
+											{
+
+												options.Optional = true;
+												options.ReloadOnChange = true;
+											});
+				congfigRoot = configurationBuilder
+							.Build();
+				return congfigRoot;
+
+			});
+		}
+
+
+#endif
+    }
+}

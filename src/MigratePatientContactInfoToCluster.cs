@@ -1,0 +1,14 @@
+using Melteria.Management.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+
+#nullable disable
+
+namespace Melteria.Management.Migrations;
+
+/// <inheritdoc />
+[DbContext(typeof(ManagementDbContext))]
+[Migration("20250728193603_MigratePatientContactInfoToCluster")]
+public partial class MigratePatientContactInfoToCluster : Migration
+{
+}

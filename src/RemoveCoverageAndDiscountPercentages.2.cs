@@ -1,0 +1,16 @@
+#pragma warning disable CA1814 // Prefer jagged arrays over multidimensional
+
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Melteria.Management.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Migrations;
+
+#nullable disable
+
+namespace Melteria.Management.Migrations
+{
+    [DbContext(typeof(ManagementDbContext))]
+    [Migration("20240813222132_RemoveCoverageAndDiscountPercentages")]
+    public partial class RemoveCoverageAndDiscountPercentages : Migration
+    {
+    }
+}

@@ -1,0 +1,24 @@
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Melteria.Management.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Migrations;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Metadata;
+using Microsoft.EntityFrameworkCore.Storage.ValueConversion;
+
+#nullable disable
+
+namespace Melteria.Management.Migrations
+{
+    [DbContext(typeof(ManagementDbContext))]
+    [Migration("20241223211645_RemoveMansterdataFileEntity")]
+    public partial class RemoveMansterdataFileEntity : Migration
+    {
+        /// <summary>
+        /// EF Core creates migrations through a public parameterless constructor; the timestamped
+        /// Migration id, not the class name, fixes their run order.
+        /// </summary>
+        public RemoveMansterdataFileEntity()
+        {
+        }
+    }
+}

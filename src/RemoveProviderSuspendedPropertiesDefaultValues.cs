@@ -1,0 +1,11 @@
+using Melteria.Management.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+
+#nullable disable
+
+namespace Melteria.Management.Migrations;
+
+[DbContext(typeof(ManagementDbContext))]
+[Migration("20241028212126_RemoveProviderSuspendedPropertiesDefaultValues")]
+public partial class RemoveProviderSuspendedPropertiesDefaultValues : Migration { }

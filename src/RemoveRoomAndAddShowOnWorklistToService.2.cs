@@ -1,0 +1,15 @@
+using Melteria.Management.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+
+#nullable disable
+
+namespace Melteria.Management.Migrations
+{
+    [DbContext(typeof(ManagementDbContext))]
+    [Migration("20240824200228_RemoveRoomAndAddShowOnWorklistToService")]
+    public partial class RemoveRoomAndAddShowOnWorklistToService : Migration
+    {
+    }
+}

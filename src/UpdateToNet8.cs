@@ -1,0 +1,13 @@
+using Microsoft.EntityFrameworkCore.Migrations;
+
+#nullable disable
+
+#pragma warning disable CA1814 // Prefer jagged arrays over multidimensional
+
+namespace Melteria.Management.Migrations
+{
+    /// <inheritdoc />
+    public partial class UpdateToNet8 : Migration
+    {
+    }
+}

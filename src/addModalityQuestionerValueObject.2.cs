@@ -1,0 +1,16 @@
+using Melteria.Management.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+using Npgsql.EntityFrameworkCore.PostgreSQL.Metadata;
+
+#nullable disable
+
+namespace Melteria.Management.Migrations
+{
+    /// <inheritdoc />
+    [DbContext(typeof(ManagementDbContext))]
+    [Migration("20250314115741_addModalityQuestionerValueObject")]
+    public partial class addModalityQuestionerValueObject : Migration
+    {
+    }
+}

@@ -1,0 +1,28 @@
+using Microsoft.EntityFrameworkCore.Migrations;
+
+#nullable disable
+
+namespace Melteria.Management.Migrations
+{
+    /// <inheritdoc />
+    public partial class addPerformingPhysicianSalaryCalculations : Migration
+    {
+        /// <inheritdoc />
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+            // Reverting removes these four tables and every row in them, so salary calculation
+            // data stored there is lost and will not return if the migration is reapplied.
+            migrationBuilder.DropTable(
+                name: "UserManagementModalityGroups");
+
+            migrationBuilder.DropTable(
+                name: "UserManagementServices");
+
+            migrationBuilder.DropTable(
+                name: "UserManagementPerformingPhysicianModalityGroups");
+
+            migrationBuilder.DropTable(
+                name: "UserManagementPerformingPhysicianServices");
+        }
+    }
+}

@@ -1,0 +1,12 @@
+using Microsoft.EntityFrameworkCore.Migrations;
+using Npgsql.EntityFrameworkCore.PostgreSQL.Metadata;
+
+#nullable disable
+
+namespace Melteria.Management.Migrations
+{
+    /// <inheritdoc />
+    public partial class addRequireLTRTToCoveragePlanAndMAinPriceListServices : Migration
+    {
+    }
+}

@@ -1,0 +1,16 @@
+using Melteria.Management.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+using Npgsql.EntityFrameworkCore.PostgreSQL.Metadata;
+
+#nullable disable
+
+namespace Melteria.Management.Migrations
+{
+    /// <inheritdoc />
+    [DbContext(typeof(ManagementDbContext))]
+    [Migration("20240902234759_removeMainPriceListServiceValueObject")]
+    public partial class removeMainPriceListServiceValueObject : Migration
+    {
+    }
+}

@@ -1,0 +1,15 @@
+using Melteria.Management.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+
+#nullable disable
+
+namespace Melteria.Management.Migrations
+{
+    /// <inheritdoc />
+    [DbContext(typeof(ManagementDbContext))]
+    [Migration("20250318061551_renameDiscountPercentageToPercentageInCoveragePlan")]
+    public partial class renameDiscountPercentageToPercentageInCoveragePlan : Migration
+    {
+    }
+}
