@@ -10,8 +10,6 @@ using Melteria.Management.EntityFrameworkCore;
 
 namespace Melteria.Management.Migrations;
 
-[DbContext(typeof(ManagementDbContext))]
-[Migration("20241103005751_AddAddressValueObjectToReferringPhysician")]
 public partial class AddAddressValueObjectToReferringPhysician : Migration
 {
 }

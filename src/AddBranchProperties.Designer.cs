@@ -8,8 +8,6 @@ using Volo.Abp.EntityFrameworkCore;
 
 namespace Melteria.Management.Migrations
 {
-    [DbContext(typeof(ManagementDbContext))]
-    [Migration("20240818221053_AddBranchProperties")]
     public partial class AddBranchProperties
     {
     }

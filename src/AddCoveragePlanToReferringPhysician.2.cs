@@ -7,8 +7,6 @@ using Npgsql.EntityFrameworkCore.PostgreSQL.Metadata;
 
 namespace Melteria.Management.Migrations
 {
-    [DbContext(typeof(ManagementDbContext))]
-    [Migration("20250113004021_AddCoveragePlanToReferringPhysician")]
     public partial class AddCoveragePlanToReferringPhysician : Migration
     {
         /// <summary>

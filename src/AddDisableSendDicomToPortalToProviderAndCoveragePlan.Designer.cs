@@ -10,8 +10,6 @@ using Volo.Abp.EntityFrameworkCore;
 
 namespace Melteria.Management.Migrations;
 
-[DbContext(typeof(ManagementDbContext))]
-[Migration("20261006024657_AddDisableSendDicomToPortalToProviderAndCoveragePlan")]
 public partial class AddDisableSendDicomToPortalToProviderAndCoveragePlan : Migration
 {
 }

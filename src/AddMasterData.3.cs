@@ -13,8 +13,6 @@ using Volo.Abp.EntityFrameworkCore;
 
 namespace Melteria.Management.Migrations
 {
-    [DbContext(typeof(ManagementDbContext))]
-    [Migration("20240726224324_AddMasterData")]
     public partial class AddMasterData : Migration
     {
         private static void ConfigureCoveragePlanAllowedBranchesConstraints<TColumns>(

@@ -8,8 +8,6 @@ using Volo.Abp.EntityFrameworkCore;
 
 namespace Melteria.Management.Migrations;
 
-[DbContext(typeof(ManagementDbContext))]
-[Migration("20240810213328_AddModalityProperties")]
 public partial class AddModalityProperties : Migration
 {
 }

@@ -8,8 +8,6 @@ using Npgsql.EntityFrameworkCore.PostgreSQL.Metadata;
 namespace Melteria.Management.Migrations
 {
     /// <inheritdoc />
-    [DbContext(typeof(ManagementDbContext))]
-    [Migration("20260802003334_AddPerformingPhysicianRestrictedModalityGroups")]
     public partial class AddPerformingPhysicianRestrictedModalityGroups : Migration
     {
         /// <summary>

@@ -6,8 +6,6 @@ using Npgsql.EntityFrameworkCore.PostgreSQL.Metadata;
 namespace Melteria.Management.Migrations
 {
     /// <inheritdoc />
-    [DbContext(typeof(ManagementDbContext))]
-    [Migration("20250106193621_AddProviderContractFile")]
     public partial class AddProviderContractFile : Migration
     {
     

@@ -8,8 +8,6 @@ using Microsoft.EntityFrameworkCore.Migrations.Operations;
 namespace Melteria.Management.Migrations
 {
     /// <inheritdoc />
-    [DbContext(typeof(ManagementDbContext))]
-    [Migration("20241026193006_AddReferringPhysicianPropperties")]
     public partial class AddReferringPhysicianPropperties : Migration
     {
     }

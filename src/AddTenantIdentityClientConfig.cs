@@ -1,3 +1,4 @@
+using System;
 using Microsoft.EntityFrameworkCore.Migrations;
 
 #nullable disable
@@ -6,6 +7,23 @@ namespace Melteria.Management.Migrations;
 
 public partial class AddTenantIdentityClientConfig : Migration
 {
+    /// <summary>
+    /// Creates the table that Down drops.
+    /// </summary>
+    protected override void Up(MigrationBuilder migrationBuilder)
+    {
+        migrationBuilder.CreateTable(
+            name: "AbpExtTenantIdentityClientConfigs",
+            columns: table => new
+            {
+                Id = table.Column<Guid>(type: "uuid", nullable: false)
+            },
+            constraints: table =>
+            {
+                table.PrimaryKey("PK_AbpExtTenantIdentityClientConfigs", x => x.Id);
+            });
+    }
+
     /// <summary>
     /// Reverts this migration by dropping the table; all stored tenant client configuration rows
     /// are lost.

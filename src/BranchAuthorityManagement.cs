@@ -1,3 +1,4 @@
+using System;
 using Microsoft.EntityFrameworkCore.Migrations;
 
 #nullable disable
@@ -7,6 +8,45 @@ namespace Melteria.Management.Migrations
     /// <inheritdoc />
     public partial class BranchAuthorityManagement : Migration
     {
+        /// <summary>
+        /// Creates the three tables that Down drops, in the reverse order.
+        /// </summary>
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.CreateTable(
+                name: "BranchAuthorityManagementUserBranchAuthorities",
+                columns: table => new
+                {
+                    Id = table.Column<Guid>(type: "uuid", nullable: false)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_BranchAuthorityManagementUserBranchAuthorities", x => x.Id);
+                });
+
+            migrationBuilder.CreateTable(
+                name: "BranchAuthorityManagementUserAuthorityBranchConfigurations",
+                columns: table => new
+                {
+                    Id = table.Column<Guid>(type: "uuid", nullable: false)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_BranchAuthorityManagementUserAuthorityBranchConfigurations", x => x.Id);
+                });
+
+            migrationBuilder.CreateTable(
+                name: "BranchAuthorityManagementAuthorityBranches",
+                columns: table => new
+                {
+                    Id = table.Column<Guid>(type: "uuid", nullable: false)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_BranchAuthorityManagementAuthorityBranches", x => x.Id);
+                });
+        }
+
         /// <inheritdoc />
         protected override void Down(MigrationBuilder migrationBuilder)
         {

@@ -8,8 +8,6 @@ using Microsoft.EntityFrameworkCore.Storage.ValueConversion;
 
 namespace Melteria.Management.Migrations
 {
-    [DbContext(typeof(ManagementDbContext))]
-    [Migration("20241124215210_BranchAuthority_AddTenantIdToAuthorityBranch")]
     public partial class BranchAuthority_AddTenantIdToAuthorityBranch : Migration
     {
     }

@@ -7,8 +7,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 
 namespace Melteria.Management.Migrations
 {
-    [DbContext(typeof(ManagementDbContext))]
-    [Migration("20240809195733_PriceListSecondaryLanguage")]
     public partial class PriceListSecondaryLanguage : Migration
     {
     }

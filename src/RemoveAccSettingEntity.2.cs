@@ -7,8 +7,6 @@ using Melteria.Management.EntityFrameworkCore;
 
 namespace Melteria.Management.Migrations
 {
-    [DbContext(typeof(ManagementDbContext))]
-    [Migration("20250103095634_RemoveAccSettingEntity")]
     public partial class RemoveAccSettingEntity : Migration
     {
     }

@@ -8,8 +8,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 
 namespace Melteria.Management.Migrations
 {
-    [DbContext(typeof(ManagementDbContext))]
-    [Migration("20240813222132_RemoveCoverageAndDiscountPercentages")]
     public partial class RemoveCoverageAndDiscountPercentages : Migration
     {
     }

@@ -9,8 +9,6 @@ using Microsoft.EntityFrameworkCore.Storage.ValueConversion;
 
 namespace Melteria.Management.Migrations
 {
-    [DbContext(typeof(ManagementDbContext))]
-    [Migration("20241223211645_RemoveMansterdataFileEntity")]
     public partial class RemoveMansterdataFileEntity : Migration
     {
         /// <summary>

@@ -9,8 +9,6 @@ using Volo.Abp.EntityFrameworkCore;
 
 namespace Melteria.Management.Migrations
 {
-    [DbContext(typeof(ManagementDbContext))]
-    [Migration("20241223201120_RemoveModalityFromServiceEntity")]
     public partial class RemoveModalityFromServiceEntity : Migration
     {
         public RemoveModalityFromServiceEntity()

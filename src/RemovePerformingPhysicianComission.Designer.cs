@@ -8,8 +8,6 @@ using Volo.Abp.EntityFrameworkCore;
 
 namespace Melteria.Management.Migrations
 {
-    [DbContext(typeof(ManagementDbContext))]
-    [Migration("20241223180533_RemovePerformingPhysicianComission")]
     public partial class RemovePerformingPhysicianComission : Migration
     {
     }

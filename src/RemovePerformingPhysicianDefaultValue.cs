@@ -17,5 +17,31 @@ namespace Melteria.Management.Migrations
         public RemovePerformingPhysicianDefaultValue()
         {
         }
+
+        /// <summary>
+        /// Drops the defaults that RemovePerformingPhysicianComission gave Email and UserName.
+        /// </summary>
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.AlterColumn<string>(
+                name: "Email",
+                table: "UserManagementPerformingPhysicianEntity",
+                type: "text",
+                nullable: true,
+                oldClrType: typeof(string),
+                oldType: "text",
+                oldNullable: true,
+                oldDefaultValue: "");
+
+            migrationBuilder.AlterColumn<string>(
+                name: "UserName",
+                table: "UserManagementPerformingPhysicianEntity",
+                type: "text",
+                nullable: true,
+                oldClrType: typeof(string),
+                oldType: "text",
+                oldNullable: true,
+                oldDefaultValue: "");
+        }
     }
 }

@@ -7,8 +7,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 
 namespace Melteria.Management.Migrations
 {
-    [DbContext(typeof(ManagementDbContext))]
-    [Migration("20240824200228_RemoveRoomAndAddShowOnWorklistToService")]
     public partial class RemoveRoomAndAddShowOnWorklistToService : Migration
     {
     }

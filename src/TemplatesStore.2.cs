@@ -9,8 +9,6 @@ using Npgsql.EntityFrameworkCore.PostgreSQL.Metadata;
 namespace Melteria.Management.Migrations
 {
     /// <inheritdoc />
-    [DbContext(typeof(ManagementDbContext))]
-    [Migration("20240705185159_TemplatesStore")]
     public partial class TemplatesStore : Migration
     {
         /// <summary>

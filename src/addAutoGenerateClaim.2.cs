@@ -6,7 +6,6 @@ using AbpExt.WhatsApp.EntityFrameworkCore;
 using Dignite.Abp.NotificationCenter.EntityFrameworkCore;
 using Melteria.Management.EntityFrameworkCore;
 using Melteria.Masterdata.EntityFrameworkCore;
-using Melteria.Shared.EntityFrameworkCore;
 using Melteria.UserManagement.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Infrastructure;

@@ -8,8 +8,6 @@ using Npgsql.EntityFrameworkCore.PostgreSQL.Metadata;
 namespace Melteria.Management.Migrations
 {
     /// <inheritdoc />
-    [DbContext(typeof(ManagementDbContext))]
-    [Migration("20250314115741_addModalityQuestionerValueObject")]
     public partial class addModalityQuestionerValueObject : Migration
     {
     }

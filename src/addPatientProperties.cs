@@ -5,7 +5,7 @@ namespace Melteria.Management.Migrations;
 /// <inheritdoc />
 [Microsoft.EntityFrameworkCore.Infrastructure.DbContext(typeof(global::Melteria.Management.EntityFrameworkCore.ManagementDbContext))]
 [global::Microsoft.EntityFrameworkCore.Migrations.Migration("20241110000741_addPatientProperties")]
-public class addPatientProperties : global::Microsoft.EntityFrameworkCore.Migrations.Migration
+public partial class addPatientProperties : global::Microsoft.EntityFrameworkCore.Migrations.Migration
 {
     /// <inheritdoc />
     protected override void Up(global::Microsoft.EntityFrameworkCore.Migrations.MigrationBuilder migrationBuilder)

@@ -8,8 +8,6 @@ using Volo.Abp.EntityFrameworkCore;
 
 namespace Melteria.Management.Migrations
 {
-    [DbContext(typeof(ManagementDbContext))]
-    [Migration("20241123222631_addPatientTitle")]
     public partial class addPatientTitle : Migration
     {
     }

@@ -8,8 +8,6 @@ using Volo.Abp.EntityFrameworkCore;
 
 namespace Melteria.Management.Migrations
 {
-    [DbContext(typeof(ManagementDbContext))]
-    [Migration("20250820234315_addSendDicomToCoveragePlan")]
     public partial class addSendDicomToCoveragePlan : Migration
     {
     }

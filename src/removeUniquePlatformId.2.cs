@@ -6,8 +6,6 @@ using Volo.Abp.EntityFrameworkCore;
 
 namespace Melteria.Management.Migrations
 {
-    [DbContext(typeof(ManagementDbContext))]
-    [Migration("20241216003458_removeUniquePlatformId")]
     /// <inheritdoc />
     public partial class removeUniquePlatformId : Migration
     {

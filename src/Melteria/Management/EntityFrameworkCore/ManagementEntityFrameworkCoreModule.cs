@@ -24,8 +24,10 @@ using AbpExt.TenantIdentityClientConfig.EntityFrameworkCore;
 using Winton.Extensions.Configuration.Consul;
 using Consul;
 using Microsoft.Extensions.Configuration.Memory;
-using Melteria.UserManagement.Accounts.MultiTenancy;
 using System.Linq;
+using Melteria.Management.CustomRepositories;
+using Melteria.Management.NotificationConfiguration;
+using Melteria.Management.Platform;
 
 namespace Melteria.Management.EntityFrameworkCore;
 
@@ -53,6 +55,17 @@ namespace Melteria.Management.EntityFrameworkCore;
 )]
 public class ManagementEntityFrameworkCoreModule : AbpModule
 {
+    public override void ConfigureServices(ServiceConfigurationContext context)
+    {
+        context.Services.AddAbpDbContext<ManagementDbContext>(options =>
+        {
+            options.AddRepository<PlatformUserEntity, PlatformUserRepository>();
+            options.AddRepository<NotificationConfigurationEntity, NotificationConfigurationRepository>();
+        });
+
+        Configure<AbpDbContextOptions>(options => options.UseNpgsql());
+    }
+
     public override void PreConfigureServices(ServiceConfigurationContext context)
     {
 #if DEBUG
