@@ -1,15 +1,8 @@
 // Stand-in for ABP's DDD entity base classes and the interfaces that ConfigureByConvention reads
 // (Volo.Abp.Ddd.Domain, Volo.Abp.Data, Volo.Abp.MultiTenancy), which NuGet does not serve here.
+// ISoftDelete comes from Volo.Abp.Core.
 using System;
 using System.Collections.Generic;
-
-namespace Volo.Abp
-{
-    public interface ISoftDelete
-    {
-        bool IsDeleted { get; set; }
-    }
-}
 
 namespace Volo.Abp.MultiTenancy
 {

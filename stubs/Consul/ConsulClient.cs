@@ -30,14 +30,14 @@ namespace Consul
         /// <summary>The raw value stored under the key, or null where the key holds none.</summary>
         public async Task<byte[]> GetValueAsync(string key, CancellationToken cancellationToken = default)
         {
-            using var response = await _httpClient.GetAsync($"v1/kv/{key}?raw", cancellationToken);
+            using var response = await _httpClient.GetAsync($"v1/kv/{key}?raw", cancellationToken).ConfigureAwait(false);
             if (response.StatusCode == HttpStatusCode.NotFound)
             {
                 return null;
             }
 
             response.EnsureSuccessStatusCode();
-            return await response.Content.ReadAsByteArrayAsync(cancellationToken);
+            return await response.Content.ReadAsByteArrayAsync(cancellationToken).ConfigureAwait(false);
         }
 
         public void Dispose() => _httpClient.Dispose();

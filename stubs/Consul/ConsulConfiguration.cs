@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Collections;
 using System.Threading;
+using System.Threading.Tasks;
 using Consul;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.Configuration.Json;
@@ -61,7 +62,7 @@ namespace Winton.Extensions.Configuration.Consul
             _source = source;
             if (source.ReloadOnChange)
             {
-                _timer = new Timer(_ => Poll(), null, source.PollingInterval, source.PollingInterval);
+                _timer = new Timer(_ => _ = PollAsync(), null, source.PollingInterval, Timeout.InfiniteTimeSpan);
             }
         }
 
@@ -84,22 +85,29 @@ namespace Winton.Extensions.Configuration.Consul
             Load(new MemoryStream(document));
         }
 
-        private void Poll()
+        /// <summary>Reads the key again, reloads where the document changed, then waits for the next round.</summary>
+        private async Task PollAsync()
         {
             try
             {
-                var document = _source.Client.GetValueAsync(_source.Key).GetAwaiter().GetResult();
-                if (StructuralComparisons.StructuralEqualityComparer.Equals(document, _document))
+                var document = await _source.Client.GetValueAsync(_source.Key).ConfigureAwait(false);
+                if (!StructuralComparisons.StructuralEqualityComparer.Equals(document, _document))
                 {
-                    return;
+                    Apply(document);
+                    OnReload();
                 }
-
-                Apply(document);
-                OnReload();
             }
             catch (Exception)
             {
                 // Consul is unreachable or the document is not valid JSON: the settings last read stay.
+            }
+
+            try
+            {
+                _timer.Change(_source.PollingInterval, Timeout.InfiniteTimeSpan);
+            }
+            catch (ObjectDisposedException)
+            {
             }
         }
 

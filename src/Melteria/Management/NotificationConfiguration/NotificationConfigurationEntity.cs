@@ -15,5 +15,6 @@ public class NotificationConfigurationEntity : FullAuditedAggregateRoot<Guid>, I
 
     public UserReferenceType UserReferenceType { get; set; }
 
-    public bool IsEnabled { get; set; }
+    /// <summary>Starts as the column's default, so an entity inserted without setting it is stored enabled.</summary>
+    public bool IsEnabled { get; set; } = true;
 }
