@@ -3,7 +3,6 @@
 // module calls and the options that point a context at PostgreSQL.
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using System.Threading.Tasks;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.Configuration;

@@ -55,17 +55,6 @@ namespace Melteria.Management.EntityFrameworkCore;
 )]
 public class ManagementEntityFrameworkCoreModule : AbpModule
 {
-    public override void ConfigureServices(ServiceConfigurationContext context)
-    {
-        context.Services.AddAbpDbContext<ManagementDbContext>(options =>
-        {
-            options.AddRepository<PlatformUserEntity, PlatformUserRepository>();
-            options.AddRepository<NotificationConfigurationEntity, NotificationConfigurationRepository>();
-        });
-
-        Configure<AbpDbContextOptions>(options => options.UseNpgsql());
-    }
-
     public override void PreConfigureServices(ServiceConfigurationContext context)
     {
 #if DEBUG
@@ -190,5 +179,16 @@ public class ManagementEntityFrameworkCoreModule : AbpModule
 
 
 #endif
+    }
+
+    public override void ConfigureServices(ServiceConfigurationContext context)
+    {
+        context.Services.AddAbpDbContext<ManagementDbContext>(options =>
+        {
+            options.AddRepository<PlatformUserEntity, PlatformUserRepository>();
+            options.AddRepository<NotificationConfigurationEntity, NotificationConfigurationRepository>();
+        });
+
+        Configure<AbpDbContextOptions>(options => options.UseNpgsql());
     }
 }
