@@ -2,6 +2,7 @@
 // runs each job of the library once, printing what it reads back. Each step works in a scope of its own,
 // so that what it reads comes from the database, not from an earlier step's change tracker.
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using Melteria.Management.Branch;
 using Melteria.Management.EntityFrameworkCore;
@@ -28,11 +29,10 @@ using (var scope = app.ServiceProvider.CreateScope())
 }
 
 // Two platform users with branch roles, one role of each inactive, through IPlatformUserRepository.
-var userIds = new Guid[2];
-for (var i = 0; i < userIds.Length; i++)
+var userIds = new List<Guid>();
+foreach (var name in new[] { "North", "South" })
 {
     using var scope = app.ServiceProvider.CreateScope();
-    var name = i == 0 ? "North" : "South";
     var user = await scope.ServiceProvider.GetRequiredService<IPlatformUserRepository>().InsertAsync(new PlatformUserEntity
     {
         UserId = Guid.NewGuid(),
@@ -46,7 +46,7 @@ for (var i = 0; i < userIds.Length; i++)
             new UserBranchRole { BranchId = Guid.NewGuid(), BranchName = name + " Annex", UserId = Guid.NewGuid(), RoleId = Guid.NewGuid(), Active = false }
         }
     }, autoSave: true);
-    userIds[i] = user.Id;
+    userIds.Add(user.Id);
 }
 
 foreach (var id in userIds)

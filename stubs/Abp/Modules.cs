@@ -1,6 +1,6 @@
 // Stand-ins for the EF Core modules of ABP and its extension libraries that the Management module
-// depends on and that NuGet does not serve here. Each is an empty module: the tables they own live in
-// the Management database's migrations, and this library calls none of their services.
+// depends on and that NuGet does not serve here, and for the one constant of ABP's Identity that its
+// configurations read. Each module is empty: this library calls none of their services.
 using Volo.Abp.Modularity;
 
 namespace Volo.Abp.Identity

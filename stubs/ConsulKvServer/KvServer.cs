@@ -35,7 +35,7 @@ namespace ConsulStandIn
                     return;
                 }
 
-                var key = Uri.UnescapeDataString(context.Request.Url!.AbsolutePath.Substring(KvPath.Length));
+                var key = Uri.UnescapeDataString(context.Request.Url.AbsolutePath.Substring(KvPath.Length));
                 var response = context.Response;
                 if (context.Request.HttpMethod == "PUT")
                 {
