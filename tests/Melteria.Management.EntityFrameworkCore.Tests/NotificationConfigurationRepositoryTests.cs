@@ -40,20 +40,23 @@ public class NotificationConfigurationRepositoryTests
         await _fixture.InScopeAsync(services =>
             services.GetRequiredService<INotificationConfigurationRepository>().UpdateAsync(disabled, autoSave: true));
         var other = await InsertAsync(New("ReportReady-" + Guid.NewGuid(), NotificationHandlerType.Email));
+        var insertedDisabled = New(name, NotificationHandlerType.WhatsApp);
+        insertedDisabled.IsEnabled = false;
+        await InsertAsync(insertedDisabled);
 
         await _fixture.InScopeAsync(async services =>
         {
             var repository = services.GetRequiredService<INotificationConfigurationRepository>();
 
             Assert.Equal(
-                new[] { byDefault.Id, disabled.Id }.Order(),
+                new[] { byDefault.Id, disabled.Id, insertedDisabled.Id }.Order(),
                 (await repository.GetListByNotificationNameAsync(name)).Select(c => c.Id).Order());
             Assert.Equal(byDefault.Id, Assert.Single(await repository.GetAllEnabledByNotificationNameAsync(name)).Id);
 
             var found = await repository.FindAsync(name, NotificationHandlerType.Sms, UserReferenceType.Patient);
             Assert.Equal(disabled.Id, found.Id);
             Assert.False(found.IsEnabled);
-            Assert.Null(await repository.FindAsync(name, NotificationHandlerType.WhatsApp, UserReferenceType.Patient));
+            Assert.False((await repository.FindAsync(name, NotificationHandlerType.WhatsApp, UserReferenceType.Patient)).IsEnabled);
             Assert.Null(await repository.FindAsync(name, NotificationHandlerType.Email, UserReferenceType.ReferringPhysician));
 
             Assert.Subset(

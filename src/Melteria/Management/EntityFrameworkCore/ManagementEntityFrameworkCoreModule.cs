@@ -58,8 +58,7 @@ public class ManagementEntityFrameworkCoreModule : AbpModule
     public override void PreConfigureServices(ServiceConfigurationContext context)
     {
 #if DEBUG
-		var serviceProvider = context.Services.BuildServiceProvider();
-		var IConfiguration = serviceProvider.GetRequiredService<IConfiguration>();
+		var IConfiguration = context.Services.GetConfiguration();
 		var administrationServiceSection = IConfiguration.GetSection("Services")
 																						.GetSection("ManagementService");
 
