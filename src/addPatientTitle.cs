@@ -25,8 +25,7 @@ namespace Melteria.Management.Migrations
                 name: "Title_TitleId",
                 table: "UserManagementPatientEntity",
                 type: "uuid",
-                nullable: true,
-                defaultValue: new Guid("00000000-0000-0000-0000-000000000000"));
+                nullable: true);
         }
 
         protected override void Down(MigrationBuilder migrationBuilder)

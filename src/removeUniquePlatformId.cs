@@ -45,8 +45,8 @@ namespace Melteria.Management.Migrations
 
 
 
-            // Dropping this column discards its stored values. Down restores the column with a
-            // default value, not the old data.
+            // Dropping this column discards its stored values. Down restores the column filled
+            // from each row's Id, not the old data.
             migrationBuilder.DropColumn(
                 name: "PlatformUniqueId",
                 table: "UserManagementReferringPhysicianEntity");
@@ -62,8 +62,8 @@ namespace Melteria.Management.Migrations
         /// </summary>
         protected override void Down(MigrationBuilder migrationBuilder)
         {
-            // Existing rows all get the same default value, so the unique index on this column can
-            // only be built when the table holds at most one row.
+            // Existing rows first get the same default value; the updates below give each row its
+            // own, so the unique indexes on this column can be built.
             migrationBuilder.AddColumn<string>(
                 name: "PlatformUniqueId",
                 table: "UserManagementReferringPhysicianEntity",
@@ -77,6 +77,9 @@ namespace Melteria.Management.Migrations
                 type: "text",
                 nullable: false,
                 defaultValue: "");
+
+            migrationBuilder.Sql("UPDATE \"UserManagementReferringPhysicianEntity\" SET \"PlatformUniqueId\" = \"Id\"::text;");
+            migrationBuilder.Sql("UPDATE \"UserManagementPerformingPhysicianEntity\" SET \"PlatformUniqueId\" = \"Id\"::text;");
                 
             
             // A stored generated column filled from PlatformUniqueId, so that column must already

@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
 using Microsoft.Extensions.DependencyInjection;
 using Npgsql;
 using Xunit;
@@ -54,6 +56,39 @@ FROM pg_constraint con JOIN pg_class c ON c.oid = con.conrelid WHERE c.relname =
                 await modelDb.Database.EnsureDeletedAsync();
             }
         });
+    }
+
+    [Fact]
+    public async Task Stored_patients_get_no_title_reference_and_removeUniquePlatformId_rolls_back_over_several_physicians()
+    {
+        await using var db = new ManagementDbContext(new DbContextOptionsBuilder<ManagementDbContext>()
+            .UseNpgsql(ManagementFixture.ConnectionStringFor("melteria_management_rows_" + Guid.NewGuid().ToString("N"))).Options);
+        var migrator = db.GetService<IMigrator>();
+        try
+        {
+            await migrator.MigrateAsync("20241111001728_AddPatientHeightAndWeight");
+            await db.Database.ExecuteSqlAsync(
+                $"INSERT INTO \"UserManagementPatientEntity\" (\"Id\", \"PlatformUniqueId\") VALUES ({Guid.NewGuid()}, {"patient-1"})");
+            await migrator.MigrateAsync("20241216003458_removeUniquePlatformId");
+            Assert.Null(await db.Database.SqlQuery<Guid?>($"SELECT \"Title_TitleId\" AS \"Value\" FROM \"UserManagementPatientEntity\"").SingleAsync());
+
+            // Down computes HashedId with create_hash, a function of the deployment's database.
+            await db.Database.ExecuteSqlRawAsync(
+                "CREATE FUNCTION create_hash(text) RETURNS text IMMUTABLE LANGUAGE sql AS 'SELECT encode(sha256(convert_to($1, ''UTF8'')), ''hex'')'");
+            for (var i = 0; i < 2; i++)
+            {
+                await db.Database.ExecuteSqlAsync(
+                    $"INSERT INTO \"UserManagementPerformingPhysicianEntity\" (\"Id\", \"CommissionTypeId\", \"CommissionValue\") VALUES ({Guid.NewGuid()}, {0}, {0.0})");
+            }
+
+            await migrator.MigrateAsync("20241213083056_HandlePatientUniqeId");
+            Assert.Equal(2, await db.Database.SqlQuery<int>(
+                $"SELECT count(DISTINCT \"HashedId\")::int AS \"Value\" FROM \"UserManagementPerformingPhysicianEntity\"").SingleAsync());
+        }
+        finally
+        {
+            await db.Database.EnsureDeletedAsync();
+        }
     }
 
     /// <summary>The tables' columns, indexes and constraints, a line each, in a fixed order.</summary>
