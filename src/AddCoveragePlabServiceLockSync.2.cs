@@ -7,8 +7,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 namespace Melteria.Management.Migrations
 {
     /// <inheritdoc />
-    [DbContext(typeof(ManagementDbContext))]
-    [Migration("20240917204211_AddCoveragePlabServiceLockSync")]
     public partial class AddCoveragePlabServiceLockSync : Migration
     {
     }

@@ -9,8 +9,6 @@ using Npgsql.EntityFrameworkCore.PostgreSQL.Metadata;
 namespace Melteria.Management.Migrations;
 
 /// <inheritdoc />
-[DbContext(typeof(ManagementDbContext))]
-[Migration("20241030210412_AddCoveragePlanRequiredDocuments")]
 public partial class AddCoveragePlanRequiredDocuments : Migration
 {
     /// <inheritdoc />

@@ -6,8 +6,6 @@ using Melteria.Management.EntityFrameworkCore;
 
 namespace Melteria.Management.Migrations
 {
-    [DbContext(typeof(ManagementDbContext))]
-    [Migration("20240903174740_AddCoveragePlanServicesEntity")]
     public partial class AddCoveragePlanServicesEntity : Migration
     {
     }

@@ -15,7 +15,7 @@ namespace Melteria.Management.Migrations
     /// </summary>
     [DbContext(typeof(ManagementDbContext))]
     [Migration("20240903174740_AddCoveragePlanServicesEntity")]
-    public class AddCoveragePlanServicesEntity : Migration
+    public partial class AddCoveragePlanServicesEntity : Migration
     {
         /// <inheritdoc />
         protected override void Up(MigrationBuilder migrationBuilder)

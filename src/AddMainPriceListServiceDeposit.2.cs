@@ -7,8 +7,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 namespace Melteria.Management.Migrations
 {
     /// <inheritdoc />
-    [DbContext(typeof(ManagementDbContext))]
-    [Migration("20240907193450_AddMainPriceListServiceDeposit")]
     public partial class AddMainPriceListServiceDeposit : Migration
     {
         /// <inheritdoc />

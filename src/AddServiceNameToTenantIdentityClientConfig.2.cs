@@ -7,7 +7,5 @@ using Microsoft.EntityFrameworkCore.Migrations;
 
 namespace Melteria.Management.Migrations
 {
-    [DbContext(typeof(ManagementDbContext))]
-    [Migration("20260223015615_AddServiceNameToTenantIdentityClientConfig")]
     public partial class AddServiceNameToTenantIdentityClientConfig : Migration { }
 }

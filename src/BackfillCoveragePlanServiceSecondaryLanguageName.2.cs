@@ -8,8 +8,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 namespace Melteria.Management.Migrations
 {
     /// <inheritdoc />
-    [DbContext(typeof(ManagementDbContext))]
-    [Migration("20261001022904_BackfillCoveragePlanServiceSecondaryLanguageName")]
     public partial class BackfillCoveragePlanServiceSecondaryLanguageName : Migration
     {
     }

@@ -16,8 +16,7 @@ namespace Melteria.Management.Migrations
         /// <inheritdoc />
         protected override void Up(MigrationBuilder migrationBuilder)
         {
-            // Down neither drops this table nor removes its key and foreign key. Rolling back and
-            // then applying again fails because the table already exists.
+            // Down drops this table again, with its key and foreign key.
             migrationBuilder.CreateTable(
                 name: "UserManagementPerformingPhysicianProcedureModalities",
                 columns: table => new
@@ -114,6 +113,9 @@ namespace Melteria.Management.Migrations
             // 删除 ManagementArea.Region 的约束
             migrationBuilder.Sql(@"ALTER TABLE ""ManagementArea"" 
                                         DROP CONSTRAINT IF EXISTS ""chk_ManagementArea_Realm_upper"";");
+
+            migrationBuilder.DropTable(
+                name: "UserManagementPerformingPhysicianProcedureModalities");
         }
     }
 }

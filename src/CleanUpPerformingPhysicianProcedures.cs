@@ -7,8 +7,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 namespace Melteria.Management.Migrations
 {
     /// <inheritdoc />
-    [DbContext(typeof(ManagementDbContext))]
-    [Migration("20260722191240_CleanUpPerformingPhysicianProcedures")]
     public partial class CleanUpPerformingPhysicianProcedures : Migration
     {
     }

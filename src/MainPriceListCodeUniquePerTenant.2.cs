@@ -8,8 +8,6 @@ using Npgsql.EntityFrameworkCore.PostgreSQL.Metadata;
 namespace Melteria.Management.Migrations
 {
     /// <inheritdoc />
-    [DbContext(typeof(ManagementDbContext))]
-    [Migration("20260625105523_MainPriceListCodeUniquePerTenant")]
     public partial class MainPriceListCodeUniquePerTenant : Migration
     {
     }

@@ -9,8 +9,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 namespace Melteria.Management.Migrations
 {
     /// <inheritdoc />
-    [DbContext(typeof(ManagementDbContext))]
-    [Migration("20241225004958_MainPriceList_Add_ServiceReferencePrice")]
     public partial class MainPriceList_Add_ServiceReferencePrice : Migration
     {
     }

@@ -10,7 +10,7 @@ namespace Melteria.Management.Migrations
     /// <inheritdoc />
     [DbContext(typeof(ManagementDbContext))]
     [Migration("20240810210847_ProviderNewProperties")]
-    public class ProviderNewProperties : Migration
+    public partial class ProviderNewProperties : Migration
     {
         /// <inheritdoc />
         protected override void Up(MigrationBuilder migrationBuilder)

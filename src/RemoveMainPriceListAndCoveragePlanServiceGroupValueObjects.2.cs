@@ -7,8 +7,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 namespace Melteria.Management.Migrations
 {
     /// <inheritdoc />
-    [DbContext(typeof(ManagementDbContext))]
-    [Migration("20240925032245_RemoveMainPriceListAndCoveragePlanServiceGroupValueObjects")]
     public partial class RemoveMainPriceListAndCoveragePlanServiceGroupValueObjects : Migration
     {
     }

@@ -94,7 +94,7 @@ namespace Melteria.Management.Migrations
         protected override void Down(MigrationBuilder migrationBuilder)
         {
             // The zero defaults only fill existing rows so the NOT NULL columns can be added. The
-            // UPDATE below then overwrites them.
+            // UPDATE below then overwrites them for each service with a price history row.
             migrationBuilder.AddColumn<decimal>(
                 name: "p_b_cond",
                 table: "modality_services",
@@ -139,11 +139,11 @@ namespace Melteria.Management.Migrations
 
             // Restores each service's prices from its history row with the highest id, which is
             // the most recently inserted row, not necessarily the latest changed date. This must
-            // run before the history table is dropped. A service with no history row gets NULL
-            // from the subquery, which the NOT NULL columns reject.
+            // run before the history table is dropped. A service with no history row keeps the
+            // zero defaults.
             migrationBuilder.Sql(
                 sql:
-                "UPDATE public.modality_services SET (p_fee, p_op_fee, p_sum, p_droit, p_b_cond, p_bank_card_code) = (SELECT fee, op_fee, sum, droit, b_cond, bank_card_code FROM modality_service_price_history WHERE id = (SELECT MAX(id) FROM modality_service_price_history h WHERE h.modality_service_id = modality_services.id));");
+                "UPDATE public.modality_services SET (p_fee, p_op_fee, p_sum, p_droit, p_b_cond, p_bank_card_code) = (SELECT fee, op_fee, sum, droit, b_cond, bank_card_code FROM modality_service_price_history WHERE id = (SELECT MAX(id) FROM modality_service_price_history h WHERE h.modality_service_id = modality_services.id)) WHERE EXISTS (SELECT 1 FROM modality_service_price_history h WHERE h.modality_service_id = modality_services.id);");
 
             migrationBuilder.DropTable(
                 name: "modality_service_price_history");

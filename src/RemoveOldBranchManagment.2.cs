@@ -54,14 +54,6 @@ namespace Melteria.Management.Migrations
                 name: "FK_ManagementBranchUserRoles_AbpRoles_RoleId",
                 table: "ManagementBranchUserRoles");
 
-            migrationBuilder.DropForeignKey(
-                name: "FK_ManagementBranchUserRoles_AbpUsers_UserId",
-                table: "ManagementBranchUserRoles");
-
-            migrationBuilder.DropForeignKey(
-                name: "FK_ManagementBranches_AbpUsers_AdminUserId",
-                table: "ManagementBranches");
-
             migrationBuilder.DropPrimaryKey(
                 name: "PK_ManagementBranchUserRoles",
                 table: "ManagementBranchUserRoles");

@@ -9,8 +9,6 @@ using Volo.Abp.EntityFrameworkCore;
 
 namespace Melteria.Management.Migrations
 {
-    [DbContext(typeof(ManagementDbContext))]
-    [Migration("20241015051831_RemoveOldBranchManagment")]
         partial class RemoveOldBranchManagment
     {
     }

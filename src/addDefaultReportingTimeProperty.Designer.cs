@@ -10,8 +10,6 @@ using Npgsql.EntityFrameworkCore.PostgreSQL.Storage.ValueConversion;
 
 namespace Melteria.Management.Migrations
 {
-    [DbContext(typeof(ManagementDbContext))]
-    [Migration("20250213005111_addDefaultReportingTimeProperty")]
     public partial class addDefaultReportingTimeProperty : Migration
     {
     }

@@ -6,8 +6,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 
 namespace Melteria.Management.Migrations
 {
-    [DbContext(typeof(ManagementDbContext))]
-    [Migration("20250324010628_addIsIncreaseToCoveragePlanServiceMainPriceListValueObject")]
     public partial class addIsIncreaseToCoveragePlanServiceMainPriceListValueObject : Migration
     {
     }

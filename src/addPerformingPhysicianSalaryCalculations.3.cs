@@ -10,8 +10,6 @@ using Npgsql.EntityFrameworkCore.PostgreSQL.Metadata;
 
 namespace Melteria.Management.Migrations
 {
-    [DbContext(typeof(ManagementDbContext))]
-    [Migration("20250306045129_addPerformingPhysicianSalaryCalculations")]
     public partial class addPerformingPhysicianSalaryCalculations : Migration
     {
         /// <inheritdoc />

@@ -6,8 +6,6 @@ using Melteria.Management.EntityFrameworkCore;
 
 namespace Melteria.Management.Migrations
 {
-    [DbContext(typeof(ManagementDbContext))]
-    [Migration("20250109011606_convertExtraInputDDLOptionsToEntity")]
     public partial class convertExtraInputDDLOptionsToEntity : Migration
     {
     }
