@@ -51,15 +51,11 @@ public partial class addPatientProperties : global::Microsoft.EntityFrameworkCor
             type: "text",
             nullable: true);
 
-        // This is the only added column that has a default. Because the column is nullable,
-        // existing rows get the all-zeros Guid rather than null when the column is created. Code
-        // that asks whether an identity type is set has to treat that Guid like null.
         migrationBuilder.AddColumn<Guid>(
             name: "IdentityType_IdentityTypeId",
             table: "UserManagementPatientEntity",
             type: "uuid",
-            nullable: true,
-            defaultValue: new Guid("00000000-0000-0000-0000-000000000000"));
+            nullable: true);
 
         migrationBuilder.AddColumn<string>(
             name: "IdentityType_IdentityTypeName",

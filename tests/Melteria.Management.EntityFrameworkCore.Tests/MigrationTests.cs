@@ -59,18 +59,19 @@ FROM pg_constraint con JOIN pg_class c ON c.oid = con.conrelid WHERE c.relname =
     }
 
     [Fact]
-    public async Task Stored_patients_get_no_title_reference_and_removeUniquePlatformId_rolls_back_over_several_physicians()
+    public async Task Stored_patients_get_no_identity_type_or_title_reference_and_removeUniquePlatformId_rolls_back_over_several_physicians()
     {
         await using var db = new ManagementDbContext(new DbContextOptionsBuilder<ManagementDbContext>()
             .UseNpgsql(ManagementFixture.ConnectionStringFor("melteria_management_rows_" + Guid.NewGuid().ToString("N"))).Options);
         var migrator = db.GetService<IMigrator>();
         try
         {
-            await migrator.MigrateAsync("20241111001728_AddPatientHeightAndWeight");
+            await migrator.MigrateAsync("20241103005751_AddAddressValueObjectToReferringPhysician");
             await db.Database.ExecuteSqlAsync(
                 $"INSERT INTO \"UserManagementPatientEntity\" (\"Id\", \"PlatformUniqueId\") VALUES ({Guid.NewGuid()}, {"patient-1"})");
             await migrator.MigrateAsync("20241216003458_removeUniquePlatformId");
-            Assert.Null(await db.Database.SqlQuery<Guid?>($"SELECT \"Title_TitleId\" AS \"Value\" FROM \"UserManagementPatientEntity\"").SingleAsync());
+            Assert.Equal(new Guid?[] { null, null }, await db.Database.SqlQuery<Guid?>(
+                $"SELECT unnest(ARRAY[\"IdentityType_IdentityTypeId\", \"Title_TitleId\"]) AS \"Value\" FROM \"UserManagementPatientEntity\"").ToListAsync());
 
             // Down computes HashedId with create_hash, a function of the deployment's database.
             await db.Database.ExecuteSqlRawAsync(
