@@ -58,27 +58,27 @@ public class ManagementEntityFrameworkCoreModule : AbpModule
     public override void PreConfigureServices(ServiceConfigurationContext context)
     {
 #if DEBUG
-		var IConfiguration = context.Services.GetConfiguration();
-		var administrationServiceSection = IConfiguration.GetSection("Services")
+		var configuration = context.Services.GetConfiguration();
+		var managementServiceSection = configuration.GetSection("Services")
 																						.GetSection("ManagementService");
 
-		if ("true".Equals(administrationServiceSection.GetSection("UseConsul").Value,
+		if ("true".Equals(managementServiceSection.GetSection("UseConsul").Value,
 											StringComparison.CurrentCultureIgnoreCase))
 		{
 
 			var client = new ConsulClient(consulConfig =>
 			{
-				consulConfig.Address = new Uri(administrationServiceSection.GetSection("ConsulUri").Value);
+				consulConfig.Address = new Uri(managementServiceSection.GetSection("ConsulUri").Value);
 			}, null);
 
 
-			IConfigurationRoot congfigRoot = null;
+			IConfigurationRoot configRoot = null;
 
 			context.Services.AddSingleton<IConfigurationRoot>(provider =>
 			{
-				if (congfigRoot != null)
+				if (configRoot != null)
 				{
-					return congfigRoot;
+					return configRoot;
 				}
 				var configurationBuilder = new ConfigurationBuilder();
 				configurationBuilder.AddInMemoryCollection(provider.GetRequiredService<IConfiguration>()
@@ -169,9 +169,9 @@ public class ManagementEntityFrameworkCoreModule : AbpModule
 												options.Optional = true;
 												options.ReloadOnChange = true;
 											});
-				congfigRoot = configurationBuilder
+				configRoot = configurationBuilder
 							.Build();
-				return congfigRoot;
+				return configRoot;
 
 			});
 		}
