@@ -18,7 +18,7 @@ namespace Volo.Abp.Identity.EntityFrameworkCore
 
 namespace Volo.Abp.OpenIddict.EntityFrameworkCore
 {
-    public class AbpOpenIdDictEntityFrameworkCoreModule : AbpModule { }
+    public class AbpOpenIddictEntityFrameworkCoreModule : AbpModule { }
 }
 
 namespace Volo.Abp.PermissionManagement.EntityFrameworkCore
