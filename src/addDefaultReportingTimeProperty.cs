@@ -1,6 +1,7 @@
 using Melteria.Management.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Migrations;
+using Npgsql.EntityFrameworkCore.PostgreSQL.Storage.ValueConversion;
 
 #nullable disable
 

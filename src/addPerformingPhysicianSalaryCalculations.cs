@@ -2,6 +2,7 @@ using Microsoft.EntityFrameworkCore.Migrations;
 
 #nullable disable
 
+#pragma warning disable SA1202 // Elements should be ordered by access
 namespace Melteria.Management.Migrations
 {
     /// <inheritdoc />

@@ -1,9 +1,0 @@
-#nullable disable
-using Microsoft.EntityFrameworkCore.Migrations;
-
-namespace Melteria.Management.Migrations;
-
-/// <inheritdoc />
-public partial class AddNationalityAndIdentityTypeEntities : Migration
-{
-}
